@@ -1,0 +1,7 @@
+namespace Kill
+{
+    public class Shooting
+    {
+        public static bool zoomOn;
+    }
+}
