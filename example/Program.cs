@@ -9,13 +9,13 @@ Call(gun, "Start");
 Console.WriteLine("Volume " + gun.Audio.volume);
 for (int frame = 0; frame < 32; frame++)
 {
+    Time.time = frame / 60f;
     Call(gun, "Update");
     Console.WriteLine(gun.MacBullets.text);
 }
 
 partial class Program
 {
-    // An enemy on layer 8, and the gun with its Enemies mask on maskLayer.
     public static MachineGunShooting Scene(int maskLayer)
     {
         GameObject.Scene.Clear();

@@ -52,10 +52,9 @@ namespace Kill
             // Set before the decrement below, so the display trails by one frame.
             MacBullets.text = MacBulletInt + string.Empty;
 
-            // One round fires each frame while all three conditions hold, so the 30-round magazine
-            // can empty in 30 frames.
-            if (Physics.Linecast(transform.position, macTarget.position, Enemies) && Shooting.zoomOn && MacBulletInt > 0)
+            if (Physics.Linecast(transform.position, macTarget.position, Enemies) && Shooting.zoomOn && MacBulletInt > 0 && Time.time >= newtime)
             {
+                newtime = Time.time + 0.1f;
                 print("There is something in front of the object!");
                 Bulletclone = Instantiate(bullet, firePlace.transform.position, Quaternion.identity) as Rigidbody;
                 Bulletclone.AddRelativeForce(firePlace.transform.forward * 10000);

@@ -31,6 +31,7 @@ namespace UnityEngine
     public struct Quaternion { public static Quaternion identity; }
     public struct LayerMask { public int value; }
     public struct RaycastHit { }
+    public static class Time { public static float time; }
 
     public static class Physics
     {
