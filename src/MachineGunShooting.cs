@@ -48,7 +48,6 @@ namespace Kill
         // Update is called once per frame
         void Update()
         {
-            Vector3 fwd = transform.TransformDirection(Vector3.forward);
             // Set before the decrement below, so the display trails by one frame.
             MacBullets.text = MacBulletInt + string.Empty;
 
@@ -60,7 +59,6 @@ namespace Kill
                 Bulletclone.AddRelativeForce(firePlace.transform.forward * 10000);
 
                 //For muzzle flame
-                RaycastHit hit;
                 GameObject t = (GameObject)Instantiate(fire, fireplace2.transform.position, Quaternion.identity);
                 Destroy(t.gameObject, 0.2f);
 

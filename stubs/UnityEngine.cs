@@ -23,11 +23,11 @@ namespace UnityEngine
     }
 
     public class GameObject : Object { public int layer; public GameObject gameObject => this; }
-    public class Transform { public Vector3 position, forward; public Vector3 TransformDirection(Vector3 direction) => direction; }
+    public class Transform { public Vector3 position, forward; }
     public class Rigidbody : Object { public void AddRelativeForce(Vector3 force) { } }
     public class AudioSource : Object { public float volume; public AudioClip clip; public void Play() { } }
     public class AudioClip : Object { }
-    public struct Vector3 { public static Vector3 forward; public static Vector3 operator *(Vector3 a, float d) => a; }
+    public struct Vector3 { public static Vector3 operator *(Vector3 a, float d) => a; }
     public struct Quaternion { public static Quaternion identity; }
     public struct LayerMask { public int value; }
     public struct RaycastHit { }
